@@ -1,0 +1,64 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Button_Turn_Left : MonoBehaviour
+{
+public float native_width = 1920;
+public float native_height = 1080;
+public float xPositionPortrait = 1;
+public float yPositionPortrait = 1;
+public float xSizePortrait	  = 1;
+public float ySizePortrait	  = 1;
+public float xPositionLandScape = 1;
+public float yPositionLandScape = 1;
+public float xSizeLandScape	  = 1;
+public float ySizeLandScape	  = 1;
+public GUISkin guiSkin;
+public GUIStyle style_1;
+public int depth = 1;
+
+
+
+public void OnGUI () 
+{
+	
+	GUI.depth = depth;
+	GUI.skin = guiSkin;
+	
+	float ratio_h = Screen.width / native_width;
+	float ratio_v = Screen.height / native_height;
+	GUI.matrix = Matrix4x4.TRS( new Vector3(0,0,0), Quaternion.identity, new Vector3 (ratio_h,ratio_v,1));
+	
+	
+	if ( Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) 
+	{		
+		// Pressing left clears right so only one turn flag is ever set by this button.
+		if (GUI.RepeatButton (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), ""  ,  style_1)) 
+		{
+			Player.turnLeft = true;
+			Player.turnRight = false;
+		}
+	}			
+	else 
+	{		
+		if (GUI.RepeatButton (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), ""  ,  style_1)) 
+		{
+			Player.turnLeft = true;
+			Player.turnRight = false;
+		}		
+	}
+}
+
+/// <summary>
+/// Both turn flags are cleared when no touch is down, so releasing either turn button stops
+/// steering.
+/// </summary>
+public void Update () 
+{
+	if (Input.GetMouseButton(0) == false)
+	{
+		Player.turnLeft = false;
+		Player.turnRight = false;
+	}
+}
+}

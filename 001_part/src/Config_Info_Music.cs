@@ -1,0 +1,59 @@
+using UnityEngine;
+
+/// <summary>
+/// Label showing the music setting as ON or OFF.
+/// </summary>
+public class Config_Info_Music : MonoBehaviour 
+{
+
+    public float native_width = 1920;  // this is the width and height in which you've done all design work
+    public float native_height = 1080;
+    public float xPositionPortrait = 1f;  //your x position for portrait
+    public float yPositionPortrait = 1f;  //your y position for portrait
+    public float xSizePortrait = 1f;  //button width for portrait
+    public float ySizePortrait = 1f;  //button height for portrait
+    public float xPositionLandScape = 1f;  //your x position for landscape
+    public float yPositionLandScape = 1f;  //your y position for landscape
+    public float xSizeLandScape = 1f;  //button width for landscape
+    public float ySizeLandScape = 1f;  //button height for landscape
+    public GUISkin guiSkin;
+    public GUIStyle style_1;
+
+    public int depth = 1;
+
+    public string text;
+        
+
+	
+	void OnGUI ()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;//set the active GUI skin
+		
+		//resize the GUI to use the same scaling as we did in Photoshop/Paint.net
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));
+        
+        // Any other value of Controller.music leaves text as it was, empty or the last shown
+        // value.
+        if (Controller.music == "ON")
+        {
+            text = "ON";
+        }
+        if (Controller.music == "OFF")
+        {
+            text = "OFF";
+        }
+
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)// Lancscape
+        {            
+            GUI.Box(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1);            
+        }
+        else //Portrait
+        {
+            GUI.Box(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1);            
+        }
+    }
+	
+}

@@ -1,0 +1,25 @@
+/*
+ * Adds to the shared distance while a run is active and not crashed, and shows it rounded to whole
+ * meters.
+ */
+using UnityEngine;
+
+public class Controller_Distance : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () 
+	{	
+
+	}	
+	// Update is called once per frame
+	void Update ()
+	{	
+		bool called = true;
+		if(Controller.canPlay == called && !Controller.crashed){
+			// At a speed of 20 for one second, distance rises by 20 and shows as "20m".
+			Controller.distance += Controller.Player_speed * Time.deltaTime;
+		}
+		// The label refreshes every frame, even while the distance is frozen.
+		guiText.text = Controller.distance.ToString("F0") + "m";
+	} 		 
+} 

@@ -1,0 +1,45 @@
+/*
+ * Spawns a random vehicle at this emitter's x and z each time the distance driven,
+ * Controller.speed integrated over time, passes 80 units.
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class Emitter_Car : MonoBehaviour {
+	
+	public GameObject[] vehicles;
+	public int vehiclesQTY = 1;
+	
+	public float count = 0;
+	
+	
+	public virtual void  Update (){
+		count += Controller.speed * Time.deltaTime;
+
+		// Example: at speed 40 this fires every 2 seconds. The reset drops any overshoot and
+		// happens even when no car is spawned.
+		if(count > 80){
+			count = 0;
+			Emitter();
+		}
+	}
+	
+	public virtual void  Emitter (){
+		bool play = true;
+		if(!Controller.crashed)
+			if(Controller.canPlay == play){
+				
+				GameObject clone = (GameObject)Instantiate(vehicles[Random.Range(0,vehiclesQTY)]);
+	
+				float givex = transform.position.x;
+				Vector3 fixvector = clone.transform.position;
+				fixvector.x = givex;
+				clone.transform.position = fixvector;
+			
+				float givez = transform.position.z;
+				Vector3 fixvector2 = clone.transform.position;
+				fixvector2.z = givez;
+				clone.transform.position = fixvector2;
+			}
+	}
+}

@@ -1,0 +1,72 @@
+using UnityEngine;
+
+/// <summary>
+/// Button that steps the selection left; hidden on the first character so the index cannot go below
+/// 1.
+/// </summary>
+public class Selection_Button_Left_GUI : MonoBehaviour 
+{
+    public float native_width = 1920;  // this is the width and height in which you've done all design work
+    public float native_height = 1080;
+    public float xPositionPortrait = 1f;  //your x position for portrait
+    public float yPositionPortrait = 1f;  //your y position for portrait
+    public float xSizePortrait = 1f;  //button width for portrait
+    public float ySizePortrait = 1f;  //button height for portrait
+    public float xPositionLandScape = 1f;  //your x position for landscape
+    public float yPositionLandScape = 1f;  //your y position for landscape
+    public float xSizeLandScape = 1f;  //button width for landscape
+    public float ySizeLandScape = 1f;  //button height for landscape
+    public GUISkin guiSkin;
+    public GUIStyle style_1;    
+    public int depth = 1;
+
+    public bool buttonActive = true;
+    
+
+	void OnGUI ()
+	{
+        bool x = true;
+
+        GUI.depth = depth;
+		GUI.skin = guiSkin;//set the active GUI skin
+		
+		//resize the GUI to use the same scaling as we did in Photoshop/Paint.net
+		float h = Screen.width / native_width;
+     	float v = Screen.height / native_height;
+     	GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));
+
+        // In the 800-wide case an inactive button is not drawn in either layout, because the else
+        // branch checks buttonActive again.
+        if (Screen.width == 800 && buttonActive == x)// Lancscape
+		{		
+			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),"", style_1))
+			{
+				// Forwards the click to any Button method on this object; with no receiver nothing
+				// happens and no error is raised.
+				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+			}			
+		}
+		else //Portrait
+		{			
+            if (buttonActive == x)
+			    if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1))
+			    {
+				    SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+			    }		
+		}
+        
+    }   
+	
+	/// <summary>
+	/// Active only from character 2 upward, so the leftmost stop is character 1.
+	/// </summary>
+	void Update()
+	{
+        if (Controller.Player >= 2)
+            buttonActive = true;
+
+        if (Controller.Player < 2)
+            buttonActive = false;                
+    }
+
+}

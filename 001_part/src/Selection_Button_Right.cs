@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class Selection_Button_Right : MonoBehaviour 
+{
+	public GameObject Player_01;
+	public GameObject Player_02;
+	public GameObject Player_03;
+	public GameObject Player_04;
+	public GameObject Player_05;
+	public GameObject Player_06;
+	public GameObject Player_07;
+	public GameObject Player_08;
+
+	/// <summary>
+	/// Spawns the preview for the currently selected bike. Values outside 1 to 8 spawn nothing.
+	/// </summary>
+	void Start () 
+	{
+		if(Controller.Player == 1){Instantiate(Player_01);}	
+		if(Controller.Player == 2){Instantiate(Player_02);}	
+		if(Controller.Player == 3){Instantiate(Player_03);}	
+		if(Controller.Player == 4){Instantiate(Player_04);}	
+		if(Controller.Player == 5){Instantiate(Player_05);}	
+		if(Controller.Player == 6){Instantiate(Player_06);}	
+		if(Controller.Player == 7){Instantiate(Player_07);}	
+		if(Controller.Player == 8){Instantiate(Player_08);}	
+	}
+	
+	/// <summary>
+	/// Selects the next bike, never above 8. It is ignored while a question dialog is showing.
+	/// </summary>
+	void Button()
+	{
+		if(!Controller.showingQuestion && Controller.Player < 8)
+		{
+			audio.Play();
+			// Changes Controller.Player before spawning, so the new bike's prefab is the one
+			// created.
+			Controller.Player+=1;
+			
+			if(Controller.Player == 1){Instantiate(Player_01);}	
+			if(Controller.Player == 2){Instantiate(Player_02);}	
+			if(Controller.Player == 3){Instantiate(Player_03);}	
+			if(Controller.Player == 4){Instantiate(Player_04);}	
+			if(Controller.Player == 5){Instantiate(Player_05);}	
+			if(Controller.Player == 6){Instantiate(Player_06);}	
+			if(Controller.Player == 7){Instantiate(Player_07);}	
+			if(Controller.Player == 8){Instantiate(Player_08);}	
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SkidEmitter : MonoBehaviour
+{
+	public GameObject skidMark;
+
+	public virtual void SkidMark()
+	{
+		// Each call spawns a new mark at the emitter and parents it here, so marks move with the
+		// emitter.
+		GameObject gameObject = GameObject.Instantiate(skidMark);
+		gameObject.transform.position = transform.position;
+		gameObject.transform.parent = transform;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
