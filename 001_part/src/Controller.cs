@@ -15,7 +15,8 @@ public class Controller : MonoBehaviour {
 	public static bool canPlay;
 	static public float Player_acceleration = 10f;
 	/// <summary>
-	/// The distance and high-speed scripts read this value; above 40 it counts as high speed.
+	/// The round's starting speed; the Player sets Controller.speed from it, and the distance and
+	/// high-speed scripts read Controller.speed (above 40 counts as high speed).
 	/// </summary>
 	static public float Player_speed = 20f;
 	public static bool crashed;

@@ -17,7 +17,7 @@ public class Controller_Distance : MonoBehaviour {
 		bool called = true;
 		if(Controller.canPlay == called && !Controller.crashed){
 			// At a speed of 20 for one second, distance rises by 20 and shows as "20m".
-			Controller.distance += Controller.Player_speed * Time.deltaTime;
+			Controller.distance += Controller.speed * Time.deltaTime;
 		}
 		// The label refreshes every frame, even while the distance is frozen.
 		guiText.text = Controller.distance.ToString("F0") + "m";

@@ -18,8 +18,8 @@ public class Controller_HighSpeed : MonoBehaviour {
 	{
 		// This ignores canPlay, so the total can grow whenever the speed is above 40 and the
 		// player has not crashed.
-		if(!Controller.crashed && Controller.Player_speed > 40){
-			Controller.highSpeed += Controller.Player_speed * Time.deltaTime;
+		if(!Controller.crashed && Controller.speed > 40){
+			Controller.highSpeed += Controller.speed * Time.deltaTime;
 		}
 		guiText.text = Controller.highSpeed.ToString("F0");
 	} 		 

@@ -17,7 +17,7 @@ public class Controller_HighSpeed_Holder : MonoBehaviour {
 	void Update ()
 	{
 		Vector3 position;
-		if(Controller.Player_speed > 40){
+		if(Controller.speed > 40){
 			if(transform.position.x < 0.5f){
 				position = transform.position;
 				// At 4 units per second, travelling from -0.4 to 0.5 takes about 0.225 seconds.

@@ -130,6 +130,12 @@ public class Vehicles : MonoBehaviour {
 					crash2.transform.position = transform.position;
 					crash2.transform.parent = transform;					
 					
+					// A criminal taken down counts down; the last one completes the round.
+					if (tag == "Criminal") {
+						Controller.criminals--;
+						if (Controller.criminals == 0) player_Object.SendMessage("Complete", SendMessageOptions.DontRequireReceiver);
+					}
+					
 					
 					
 				} else {

@@ -274,7 +274,7 @@ namespace UnityEngine
 
 		static GameObject Copy(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			var copy = new GameObject(source.name) { tag = source.tag, activeSelf = source.activeSelf };
+			var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name) { tag = source.tag, activeSelf = source.activeSelf };
 			map[source] = copy;
 			map[source.transform] = copy.transform;
 			if (parent != null) copy.transform.parent = parent;

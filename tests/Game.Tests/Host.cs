@@ -56,6 +56,55 @@ public abstract class Host : IDisposable
 		return controller;
 	}
 
+	/// <summary>
+	/// What a level holds for the ride: GamePlayController, and the root "Player" with the rider
+	/// "Player_Object" (tagged "Player", with a collider and Player, whose prefabs are named
+	/// ScoreTable, MissionComplete and Magnet). Returns the rider.
+	/// </summary>
+	protected static GameObject Level()
+	{
+		Make("GamePlay").AddComponent<GamePlayController>();
+		GameObject rider = Make("Player_Object", Make("Player"));
+		rider.tag = "Player";
+		rider.AddComponent<Collider>();
+		Add<Player>(rider, p =>
+		{
+			p.scoreTable = Prefab("ScoreTable");
+			p.missionComplete = Prefab("MissionComplete");
+			p.magnet = Prefab("Magnet");
+		});
+		return rider;
+	}
+
+	/// <summary>A traffic vehicle as its prefab holds it: a root that the body moves; the body has the collider and Vehicles.</summary>
+	protected static GameObject Vehicle(string tag = "Untagged", float z = 30)
+	{
+		GameObject root = Make("Car");
+		root.transform.position = new Vector3(0, 0, z);
+		GameObject body = Make("Body", root);
+		body.tag = tag;
+		body.AddComponent<Collider>();
+		body.AddComponent<AudioSource>();
+		Add<Vehicles>(body, v => { v.crashEffect_Small = Prefab("Sparks"); v.crashEffect_Large = Prefab("Smoke"); });
+		return body;
+	}
+
+	/// <summary>A bullet as the weapon's projectile is: tagged "Bullet", with a collider.</summary>
+	protected static GameObject Bullet()
+	{
+		GameObject bullet = Make("Bullet");
+		bullet.tag = "Bullet";
+		bullet.AddComponent<Collider>();
+		return bullet;
+	}
+
+	/// <summary>Hits the vehicle with that many bullets, as physics would deliver them.</summary>
+	protected static void Shoot(GameObject vehicle, int hits)
+	{
+		for (int i = 0; i < hits; i++) Touch(vehicle, Bullet());
+		Frames();
+	}
+
 	protected static GameObject Make(string name, GameObject parent = null)
 	{
 		var o = new GameObject(name);
