@@ -123,7 +123,9 @@ public class Controller : MonoBehaviour {
 
 	IEnumerator Start()
 	{
-		// Only the exact string "ON" plays music; any other value stops it.
+		// The saved setting, "ON" when none was saved. Only the exact string "ON" plays music; any
+		// other value stops it.
+		music = PlayerPrefs.GetString("Music", "ON");
 		if(music == "ON"){MusicOn();}
 		else{MusicOff();}
 		

@@ -22,13 +22,22 @@ public class MainMenu_Button_Quit : MonoBehaviour {
 			PlayerPrefs.SetInt("Player02", Controller.Player02);
 			PlayerPrefs.SetInt("Player03", Controller.Player03);
 			PlayerPrefs.SetInt("Player04", Controller.Player04);
+			PlayerPrefs.SetInt("Player05", Controller.Player05);
+			PlayerPrefs.SetInt("Player06", Controller.Player06);
+			PlayerPrefs.SetInt("Player07", Controller.Player07);
+			PlayerPrefs.SetInt("Player08", Controller.Player08);
 			
-			PlayerPrefs.SetInt("Level01", Controller.level01);
-			PlayerPrefs.SetInt("Level02", Controller.level02);
-			PlayerPrefs.SetInt("Level03", Controller.level03);
-			PlayerPrefs.SetInt("Level04", Controller.level04);
-			PlayerPrefs.SetInt("Level05", Controller.level05);
-			PlayerPrefs.SetInt("Level06", Controller.level06);
+			PlayerPrefs.SetInt("level", Controller.level);
+			PlayerPrefs.SetInt("level01", Controller.level01);
+			PlayerPrefs.SetInt("level02", Controller.level02);
+			PlayerPrefs.SetInt("level03", Controller.level03);
+			PlayerPrefs.SetInt("level04", Controller.level04);
+			PlayerPrefs.SetInt("level05", Controller.level05);
+			PlayerPrefs.SetInt("level06", Controller.level06);
+			PlayerPrefs.SetInt("level07", Controller.level07);
+			PlayerPrefs.SetInt("level08", Controller.level08);
+			PlayerPrefs.SetInt("level09", Controller.level09);
+			PlayerPrefs.SetInt("level10", Controller.level10);
 			
 			PlayerPrefs.SetInt("gameMode02", Controller.gameMode02);
 			PlayerPrefs.SetInt("gameMode03", Controller.gameMode03);
@@ -62,13 +71,22 @@ public class MainMenu_Button_Quit : MonoBehaviour {
 			PlayerPrefs.SetInt("Player02", Controller.Player02);
 			PlayerPrefs.SetInt("Player03", Controller.Player03);
 			PlayerPrefs.SetInt("Player04", Controller.Player04);
+			PlayerPrefs.SetInt("Player05", Controller.Player05);
+			PlayerPrefs.SetInt("Player06", Controller.Player06);
+			PlayerPrefs.SetInt("Player07", Controller.Player07);
+			PlayerPrefs.SetInt("Player08", Controller.Player08);
 			
-			PlayerPrefs.SetInt("Level01", Controller.level01);
-			PlayerPrefs.SetInt("Level02", Controller.level02);
-			PlayerPrefs.SetInt("Level03", Controller.level03);
-			PlayerPrefs.SetInt("Level04", Controller.level04);
-			PlayerPrefs.SetInt("Level05", Controller.level05);
-			PlayerPrefs.SetInt("Level06", Controller.level06);
+			PlayerPrefs.SetInt("level", Controller.level);
+			PlayerPrefs.SetInt("level01", Controller.level01);
+			PlayerPrefs.SetInt("level02", Controller.level02);
+			PlayerPrefs.SetInt("level03", Controller.level03);
+			PlayerPrefs.SetInt("level04", Controller.level04);
+			PlayerPrefs.SetInt("level05", Controller.level05);
+			PlayerPrefs.SetInt("level06", Controller.level06);
+			PlayerPrefs.SetInt("level07", Controller.level07);
+			PlayerPrefs.SetInt("level08", Controller.level08);
+			PlayerPrefs.SetInt("level09", Controller.level09);
+			PlayerPrefs.SetInt("level10", Controller.level10);
 			
 			PlayerPrefs.SetInt("gameMode02", Controller.gameMode02);
 			PlayerPrefs.SetInt("gameMode03", Controller.gameMode03);

@@ -29,13 +29,24 @@ public abstract class Host : IDisposable
 			}
 	}
 
+	static readonly TextWriter console = Console.Out;
+	static int buttons;
+
+	/// <summary>What the game printed in this test.</summary>
+	protected readonly StringWriter log = new StringWriter();
+
 	protected Host()
 	{
 		File.Delete(prefs);
+		Console.SetOut(log);
 		Restart();
 	}
 
-	public void Dispose() { File.Delete(prefs); }
+	public void Dispose()
+	{
+		Console.SetOut(console);
+		File.Delete(prefs);
+	}
 
 	/// <summary>A new run of the player: engine and every static field as at launch; saved prefs stay.</summary>
 	protected static void Restart()
@@ -45,6 +56,7 @@ public abstract class Host : IDisposable
 		Engine.levels.AddRange(new[] { "Start", "MainMenu", "Selection", "Location" });
 		for (int i = 1; i <= 10; i++) Engine.levels.Add("Level_" + i.ToString("00"));
 		foreach (var pair in launch) pair.Key.SetValue(null, pair.Value);
+		buttons = 0;
 	}
 
 	/// <summary>The first scene as the start program builds it.</summary>
@@ -125,6 +137,31 @@ public abstract class Host : IDisposable
 		GameObject o = Make(name);
 		o.AddComponent<AudioSource>();
 		return Add(o, set);
+	}
+
+	/// <summary>
+	/// A button as the menus hold it: an object with an AudioSource, the script, and
+	/// GUI_Texture_Multiplescreens, which sends it Button when its own 150x150 rect is clicked.
+	/// </summary>
+	protected static T Button<T>(Action<T> set = null, GameObject prefab = null) where T : MonoBehaviour, new()
+	{
+		GameObject o = prefab == null ? Make(typeof(T).Name) : Prefab(typeof(T).Name, prefab);
+		o.AddComponent<AudioSource>();
+		int n = buttons++;
+		Add<GUI_Texture_Multiplescreens>(o, g =>
+		{
+			g.xPositionLandScape = 200 * (n % 9);
+			g.yPositionLandScape = 200 * (n / 9);
+			g.xSizeLandScape = g.ySizeLandScape = 150;
+		});
+		return Add(o, set);
+	}
+
+	/// <summary>Clicks the button's rect.</summary>
+	protected static void Press(Component button)
+	{
+		var g = button.GetComponent<GUI_Texture_Multiplescreens>();
+		Click(g.xPositionLandScape + 75, g.yPositionLandScape + 75);
 	}
 
 	protected static GameObject Prefab(string name, GameObject parent = null) { return Engine.Prefab(name, parent); }
