@@ -75,6 +75,41 @@ public class RideTests : Host
 	}
 
 	[Fact]
+	public void HudShowsDistanceHighSpeedScoreAndCriminalsWhilePlaying()
+	{
+		var distance = Add<GamePlay_Info_Distance>(Make("Distance"));
+		var high = Add<GamePlay_Info_HighSpeed>(Make("HighSpeed"));
+		var score = Add<GamePlay_Info_Score>(Make("Score"));
+		var times = Add<GamePlay_Info_Times>(Make("Times"));
+		var criminals = Add<GamePlay_Info_Criminals>(Make("Criminals"));
+		GUIText newScore = Add<GUIText>(Make("NewScore"));
+		newScore.gameObject.AddComponent<Controller_Score_New>();
+		Controller.speed = 40;
+		Controller.score = 70;
+		Controller.criminals = 3;
+		Run(1);
+		Assert.Equal("0m", distance.text);
+		Assert.Null(newScore.text);
+		Controller.canPlay = true;
+		Run(1);
+		Assert.Equal("40m", distance.text);
+		Assert.Equal("0", high.text);
+		Controller.speed = 50;
+		Run(1);
+		Assert.Equal("90m", distance.text);
+		Assert.Equal("50", high.text);
+		Assert.Equal("70", score.text);
+		Assert.Equal("70", newScore.text);
+		Assert.Equal("1", times.text);
+		Assert.Equal("3", criminals.text);
+		Controller.crashed = true;
+		Controller.score = 80;
+		Run(1);
+		Assert.Equal("90m", distance.text);
+		Assert.Equal("70", newScore.text);
+	}
+
+	[Fact]
 	public void CamerasFollowTheRiderAndTheRoadStreamsAhead()
 	{
 		GameObject rider = Level();
