@@ -117,6 +117,15 @@ public abstract class Host : IDisposable
 		Frames();
 	}
 
+	/// <summary>The main camera, 10 units behind the origin, looking along z.</summary>
+	protected static void AddMainCamera()
+	{
+		GameObject camera = Make("Camera");
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0, 0, -10);
+		camera.AddComponent<Camera>();
+	}
+
 	protected static GameObject Make(string name, GameObject parent = null)
 	{
 		var o = new GameObject(name);

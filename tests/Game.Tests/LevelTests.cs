@@ -402,10 +402,7 @@ public class LevelTests : Host
 	[Fact]
 	public void PlacingToolDropsTheSelectedPrefabWhereTheMouseRayHits()
 	{
-		GameObject camera = Make("Camera");
-		camera.tag = "MainCamera";
-		camera.transform.position = new Vector3(0, 0, -10);
-		camera.AddComponent<Camera>();
+		AddMainCamera();
 		GameObject ground = Make("Ground");
 		Add<Collider>(ground, c => c.size = new Vector3(20, 20, 2));
 		GUIText label = Add<GUIText>(Make("Label"));

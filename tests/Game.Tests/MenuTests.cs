@@ -91,10 +91,7 @@ public class MenuTests : Host
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 
 		At("Location");
-		GameObject camera = Make("Camera");
-		camera.tag = "MainCamera";
-		camera.transform.position = new Vector3(0, 0, -10);
-		camera.AddComponent<Camera>();
+		AddMainCamera();
 		home = Make("Home");
 		home.AddComponent<AudioSource>();
 		home.AddComponent<GUITexture>();
