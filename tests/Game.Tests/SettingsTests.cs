@@ -149,4 +149,14 @@ public class SettingsTests : Host
 		Assert.Equal(0, Count("SignIn"));
 		Assert.Empty(Engine.errors);
 	}
+
+	[Fact]
+	public void PlayGamesListenerStaysQuietOutsideDebugMode()
+	{
+		Make("GPGS").AddComponent<GoogleGPGSListener>();
+		Frames();
+		GoogleGPGS.Instance().Login();
+		GoogleGPGS.Instance().ShowAchievements();
+		Assert.DoesNotContain("Fired", log.ToString());
+	}
 }
