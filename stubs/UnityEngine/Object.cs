@@ -51,7 +51,6 @@ namespace UnityEngine
 		public override string name { get { return objectName; } set { objectName = value; } }
 		public string tag { get; set; } = "Untagged";
 		public Transform transform { get { return (Transform)components[0]; } }
-		public GameObject gameObject { get { return this; } }
 		internal bool inScene { get { return !destroyed && !Engine.Root(this).isPrefab; } }
 
 		public bool activeInHierarchy

@@ -27,7 +27,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public TouchPhase phase;
 		public Vector2 position;
 		public Vector2 deltaPosition;
