@@ -157,9 +157,12 @@ namespace UnityEngine
 			levelLoaded?.Invoke(levels[index]);
 		}
 
+		/// <summary>The game object itself, or the one a component is on.</summary>
+		internal static GameObject Owner(Object o) { return o is GameObject g ? g : ((Component)o).gameObject; }
+
 		internal static GameObject Root(Object o)
 		{
-			Transform t = o is GameObject g ? g.transform : ((Component)o).transform;
+			Transform t = Owner(o).transform;
 			while (t.parent != null) t = t.parent;
 			return t.gameObject;
 		}
@@ -201,12 +204,6 @@ namespace UnityEngine
 			if (!(c is Behaviour b) || b.enabled) Call(c, "OnEnable", null);
 		}
 
-		internal static void Enable(Component c, bool awaken)
-		{
-			if (awaken) Awaken(c);
-			else Call(c, "OnEnable", null);
-		}
-
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			var co = new Coroutine { owner = owner, routine = routine };
@@ -241,30 +238,30 @@ namespace UnityEngine
 			if (!target) return;
 			if (target is Component c && !(c is Transform))
 			{
-				if (c.gameObject.live && c.awake) Call(c, "OnDisable", null);
-				c.destroyed = true;
+				Retire(c, c.gameObject.live);
 				c.gameObject.components.Remove(c);
-				coroutines.RemoveAll(co => co.owner == c);
 				return;
 			}
-			GameObject o = target is GameObject g ? g : ((Component)target).gameObject;
+			GameObject o = Owner(target);
 			foreach (Transform child in o.transform.children.ToArray()) Remove(child.gameObject);
 			bool live = o.live;
-			foreach (Component each in o.components.ToArray())
-			{
-				if (live && each.awake) Call(each, "OnDisable", null);
-				each.destroyed = true;
-				coroutines.RemoveAll(co => co.owner == each);
-			}
+			foreach (Component each in o.components.ToArray()) Retire(each, live);
 			o.destroyed = true;
 			o.transform.parent = null;
 			objects.Remove(o);
 		}
 
+		static void Retire(Component c, bool live)
+		{
+			if (live && c.awake) Call(c, "OnDisable", null);
+			c.destroyed = true;
+			coroutines.RemoveAll(co => co.owner == c);
+		}
+
 		/// <summary>Copies an object with its children and its components' fields; references inside the copy point into it.</summary>
 		internal static T Clone<T>(T original) where T : Object
 		{
-			GameObject source = original is GameObject g ? g : ((Component)(object)original).gameObject;
+			GameObject source = Owner(original);
 			var map = new Dictionary<Object, Object>();
 			GameObject copy = Copy(source, null, map);
 			foreach (var pair in map) if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);

@@ -21,7 +21,7 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			T clone = Engine.Clone(original);
-			Transform t = clone is GameObject g ? g.transform : ((Component)(object)clone).transform;
+			Transform t = Engine.Owner(clone).transform;
 			t.position = position;
 			t.rotation = rotation;
 			return clone;
@@ -84,7 +84,10 @@ namespace UnityEngine
 			bool was = live;
 			activeSelf = state;
 			foreach (Transform child in transform.children.ToArray()) child.gameObject.SetActiveRecursively(state);
-			if (!was && live) foreach (Component c in components.ToArray()) Engine.Enable(c, !c.awake);
+			if (!was && live)
+				foreach (Component c in components.ToArray())
+					if (c.awake) Engine.Call(c, "OnEnable", null);
+					else Engine.Awaken(c);
 			if (was && !live) foreach (Component c in components.ToArray()) Engine.Call(c, "OnDisable", null);
 		}
 
