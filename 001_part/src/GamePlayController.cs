@@ -15,7 +15,7 @@ public class GamePlayController : MonoBehaviour {
 		controller = GameObject.Find("Controller");
 		Controller.complete = false;
 		Controller.crashed = false;
-		Controller.isPaused = false;
+		Controller.paused = false;
 		Controller.canPlay = false;
 		Controller.magnet = false;
 		Controller.timesUp = false;

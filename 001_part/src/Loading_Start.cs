@@ -34,6 +34,9 @@ public class Loading_Start : MonoBehaviour
 			Controller.time = 160;
 		if (Controller.level == 10)
 			Controller.time = 200;
+		// The target count equals the level number, as on a restart.
+		if (Controller.level >= 1 && Controller.level <= 10)
+			Controller.criminals = Controller.level;
 		
 		// The coin total is cast to int for storage, so any fraction is dropped: 4000.7 is saved
 		// as 4000.

@@ -20,11 +20,14 @@ public class Pause_Button_Play : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Escape on the pause menu leaves straight to MainMenu.
+	/// Escape on the pause menu unpauses, then leaves straight to MainMenu.
 	/// </summary>
 	void Update(){
 		
 		if (Input.GetKeyUp(KeyCode.Escape)){
+			Controller.paused = false;
+			Time.timeScale = 1;
+			AudioListener.volume = 1;
 			Application.LoadLevel ("MainMenu");
 		}		
 	}

@@ -165,6 +165,25 @@ public class LevelTests : Host
 		Run(0.2f);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.Equal(1, AudioListener.volume);
+
+		// Escape on the pause menu leaves unpaused, so a race started from Location gives play.
+		Level();
+		Add<Pause>(Make("Pause"), p => p.pause = menu);
+		Run(3.1f);
+		Key(KeyCode.Escape);
+		Key(KeyCode.Escape);
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Equal(1, AudioListener.volume);
+		Application.LoadLevel("Location");
+		Frames();
+		Make("Loading").AddComponent<Loading_Start>();
+		Run(6.1f);
+		Assert.Equal("Level_01", Application.loadedLevelName);
+		Level();
+		Add<Pause>(Make("Pause"), p => p.pause = menu);
+		Run(3.1f);
+		Assert.True(Controller.canPlay);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]

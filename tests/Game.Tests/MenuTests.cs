@@ -388,6 +388,7 @@ public class MenuTests : Host
 		Controller.level = 3;
 		Controller.totalAmount = 777;
 		Controller.Player04 = 1;
+		Controller.criminals = 0;
 		Make("Loading").AddComponent<Loading_Start>();
 		var time = Add<Loading_Info_Time>(Make("Time"));
 		var criminals = Add<Loading_Info_Criminals>(Make("Criminals"));
@@ -401,8 +402,8 @@ public class MenuTests : Host
 		Assert.Equal("90", levelTime.text);
 		Assert.Equal("3", levelName.text);
 		Assert.Equal("3", levelInfo.text);
-		Assert.Equal("1", criminals.text);
-		Assert.Equal("1", levelCriminals.text);
+		Assert.Equal("3", criminals.text);
+		Assert.Equal("3", levelCriminals.text);
 		Assert.Equal(777, PlayerPrefs.GetInt("TotalAmount"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Player04"));
 		Assert.Equal(3, PlayerPrefs.GetInt("level"));
@@ -410,6 +411,19 @@ public class MenuTests : Host
 		Assert.Equal("Location", Application.loadedLevelName);
 		Run(0.2f);
 		Assert.Equal("Level_03", Application.loadedLevelName);
+
+		// After a won round the count is the level's again, and the last takedown completes it.
+		Level();
+		Run(3.1f);
+		for (int i = 3; i > 0; i--)
+		{
+			Assert.False(Controller.complete);
+			GameObject criminal = Vehicle("Criminal");
+			Frames();
+			Shoot(criminal, 11);
+			Assert.Equal(i - 1, Controller.criminals);
+		}
+		Assert.True(Controller.complete);
 	}
 
 	[Fact]
