@@ -175,6 +175,13 @@ public abstract class Host : IDisposable
 
 	protected static GameObject Prefab(string name, GameObject parent = null) { return Engine.Prefab(name, parent); }
 
+	/// <summary>Loads the level and steps the frame in which the load takes place.</summary>
+	protected static void At(string level)
+	{
+		Application.LoadLevel(level);
+		Frames();
+	}
+
 	protected static void Run(float seconds) { Engine.Run(seconds); }
 	protected static void Frames(int n = 1) { for (int i = 0; i < n; i++) Engine.Frame(); }
 

@@ -174,8 +174,7 @@ public class LevelTests : Host
 		Key(KeyCode.Escape);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.Equal(1, AudioListener.volume);
-		Application.LoadLevel("Location");
-		Frames();
+		At("Location");
 		Make("Loading").AddComponent<Loading_Start>();
 		Run(6.1f);
 		Assert.Equal("Level_01", Application.loadedLevelName);

@@ -3,12 +3,6 @@ using Xunit;
 
 public class MenuTests : Host
 {
-	static void At(string level)
-	{
-		Application.LoadLevel(level);
-		Frames();
-	}
-
 	/// <summary>A bike preview prefab, tagged with its number, that keeps one preview named "Moto".</summary>
 	static GameObject[] Bikes()
 	{

@@ -143,8 +143,7 @@ public class SettingsTests : Host
 		Press(Button<GPGS_Button_LeaderBoard>());
 		Assert.Contains("OnLeaderboardsDismissed() Fired.", log.ToString());
 
-		Application.LoadLevel("MainMenu");
-		Frames();
+		At("MainMenu");
 		Assert.True(listener);
 		Assert.Equal(0, Count("SignIn"));
 		Assert.Empty(Engine.errors);
