@@ -1,6 +1,6 @@
 /*
  * Draws the magnet gauge as a GUI button scaled from a 1920x1080 layout and sets the shared
- * Controller.magnet flag on start. Each frame it grows the gauge height. When a height is at or
+ * Controller.magnet flag on start. Each frame it shrinks the gauge height. When a height is at or
  * below -1, it removes the gauge and its parent, clears the flag and spawns a star effect, which
  * it also spawns at start.
  */
@@ -43,8 +43,8 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour {
 	public virtual void Update (){
 		bool active = true;
 		
-		ySizePortrait += 6 * Time.deltaTime;
-		ySizeLandScape += 10 * Time.deltaTime;
+		ySizePortrait -= 6 * Time.deltaTime;
+		ySizeLandScape -= 10 * Time.deltaTime;
 	
 		if(ySizePortrait <= -1)
 		if(magnet == active){

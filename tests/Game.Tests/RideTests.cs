@@ -204,7 +204,7 @@ public class RideTests : Host
 		counter.AddComponent<MagnetController>();
 		GameObject star = Prefab("Star");
 		star.AddComponent<MagnetGUI_Star>();
-		Add<GUI_Texture_MagnetGUI_Fill>(Prefab("Gauge", magnet), g => g.magnetGUI_Star = star);
+		Add<GUI_Texture_MagnetGUI_Fill>(Prefab("Gauge", magnet), g => { g.magnetGUI_Star = star; g.ySizePortrait = 60; g.ySizeLandScape = 100; });
 		rider.GetComponent<Player>().magnet = magnet;
 		GameObject pickup = Make("MagnetPickup");
 		GameObject trigger = Make("Trigger", pickup);
@@ -222,6 +222,10 @@ public class RideTests : Host
 		Run(10);
 		Assert.False(Controller.magnet);
 		Assert.Equal(0, Count("Magnet(Clone)"));
+		Add<GUI_Texture_MagnetGUI_Fill>(Make("Gauge", Make("MagnetGUI")), g => g.magnetGUI_Star = star);
+		Run(0.5f);
+		Assert.False(Controller.magnet);
+		Assert.Equal(0, Count("MagnetGUI"));
 
 		GameObject time = Make("Time");
 		time.AddComponent<Time_Trigger>();
