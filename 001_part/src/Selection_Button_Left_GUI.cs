@@ -35,9 +35,9 @@ public class Selection_Button_Left_GUI : MonoBehaviour
      	float v = Screen.height / native_height;
      	GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));
 
-        // In the 800-wide case an inactive button is not drawn in either layout, because the else
-        // branch checks buttonActive again.
-        if (Screen.width == 800 && buttonActive == x)// Lancscape
+        // In landscape an inactive button is not drawn in either layout, because the else branch
+        // checks buttonActive again.
+        if ((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) && buttonActive == x)// Lancscape
 		{		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),"", style_1))
 			{

@@ -35,9 +35,8 @@ public class Selection_Button_Next_GUI : MonoBehaviour
      	float v = Screen.height / native_height;
      	GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));
 
-        // Only the exact 800-pixel width counts as landscape here; the orientation is not checked,
-        // unlike the buy button.
-        if (Screen.width == 800 && buttonActive == x)// Lancscape
+        // As on the buy button, an 800-pixel width counts as landscape whatever the orientation.
+        if ((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) && buttonActive == x)// Lancscape
 		{		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),"", style_1))
 			{

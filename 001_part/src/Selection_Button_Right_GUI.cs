@@ -35,7 +35,7 @@ public class Selection_Button_Right_GUI : MonoBehaviour
      	float v = Screen.height / native_height;
      	GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));
 
-        if (Screen.width == 800 && buttonActive == x)// Lancscape
+        if ((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) && buttonActive == x)// Lancscape
 		{		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),"", style_1))
 			{

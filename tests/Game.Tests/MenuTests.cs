@@ -190,6 +190,15 @@ public class MenuTests : Host
 		Controller.Player08 = 1;
 		Frames();
 		Assert.True(next.buttonActive);
+
+		// Landscape draws each step at its landscape rect, whatever the screen's width.
+		GameObject[] bikes = Bikes();
+		Controller.Player = 1;
+		right.gameObject.AddComponent<AudioSource>();
+		Add<Selection_Button_Right>(right.gameObject, b => SetBikes(b, bikes));
+		right.xSizeLandScape = right.ySizeLandScape = 100;
+		Click(50, 50);
+		Assert.Equal(2, Controller.Player);
 	}
 
 	[Fact]
