@@ -54,16 +54,16 @@ public class Vehicles : MonoBehaviour {
 		if (Controller.gameMode == 1 || Controller.gameMode == 3 || Controller.gameMode == 4) {
 		
 			int y = 0;
-			Quaternion rot = transform.parent.transform.rotation;
+			Vector3 rot = transform.parent.transform.eulerAngles;
 			rot.y = y;
-			transform.parent.transform.rotation = rot;
+			transform.parent.transform.eulerAngles = rot;
 			
 		} else if (transform.position.x < -0.92f) {
 		
 			int y1 = 180;
-			Quaternion rot1 = transform.parent.transform.rotation;
+			Vector3 rot1 = transform.parent.transform.eulerAngles;
 			rot1.y = y1;
-			transform.parent.transform.rotation = rot1;
+			transform.parent.transform.eulerAngles = rot1;
 		}
 		
 		// The player object is looked up again after the delay, replacing the reference found at

@@ -312,6 +312,16 @@ public class RideTests : Host
 		Assert.Equal(0, Count("ScoreTable(Clone)"));
 		Run(0.2f);
 		Assert.Equal(1, Count("ScoreTable(Clone)"));
+
+		// In a chase, a vehicle spawned left of -0.92 turns to face the player and keeps its lane.
+		Controller.gameMode = 2;
+		Transform oncoming = Vehicle(z: 60).transform.parent;
+		oncoming.position = new Vector3(-1.5f, 0, 60);
+		Frames();
+		float x = oncoming.position.x;
+		Run(1);
+		Assert.Equal(x, oncoming.position.x, 2);
+		Assert.InRange(oncoming.position.z, 40, 50);
 	}
 
 	[Fact]
