@@ -7,8 +7,13 @@ using System.Collections;
 
 public class Admob_Banner_Refresh : MonoBehaviour 
 {
+	static Admob_Banner_Refresh running;
+
 	void Start()
 	{
+		// A copy from a reloaded scene leaves the refresh to the one already running.
+		if (running != null) return;
+		running = this;
 		// Without this, a scene change would destroy the object and stop the refresh loop.
 		DontDestroyOnLoad(transform.gameObject);
 		StartCoroutine("Refresh");

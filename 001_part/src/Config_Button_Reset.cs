@@ -37,6 +37,8 @@ public class Config_Button_Reset : MonoBehaviour
         Controller.level06 = 0;
         Controller.level07 = 0;
         Controller.level08 = 0;
+        Controller.level09 = 0;
+        Controller.level10 = 0;
 
 
         // totalAmount is truncated to an int for storage.
@@ -51,7 +53,8 @@ public class Config_Button_Reset : MonoBehaviour
         PlayerPrefs.SetInt("Player08", Controller.Player08);
 
         PlayerPrefs.SetInt("level", Controller.level);
-        // These keys are stored with their current values, so the reset leaves them unchanged.
+        // level01 and the game modes are stored with their current values, so the reset leaves them
+        // unchanged.
         PlayerPrefs.SetInt("level01", Controller.level01);
         PlayerPrefs.SetInt("level02", Controller.level02);
         PlayerPrefs.SetInt("level03", Controller.level03);

@@ -12,8 +12,8 @@ public class FlipObject : MonoBehaviour {
 	// With integers, Random.Range excludes the upper bound, so it returns 1 or 2.
 	if (Random.Range(1, 3)== 1){
 	Vector3 scale = transform.localScale;
-	// Sets X scale to exactly -1 rather than negating it, so an X scale of 2 becomes -1.
-	scale.x = -1;
+	// Negates the X scale, so the object keeps its size.
+	scale.x = -scale.x;
 	transform.localScale = scale;
 		}
 	}

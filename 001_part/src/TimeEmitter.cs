@@ -29,7 +29,7 @@ public class TimeEmitter : MonoBehaviour {
 			clonePosition = clone.transform.position;
 			clonePosition.z = transform.position.z;
 			clone.transform.position = clonePosition;
-			yield return new WaitForSeconds(Random.Range(IntervalA,IntervalB));
+			yield return new WaitForSeconds(Random.Range(IntervalA,IntervalB+1));
 		}		
 	}
 		

@@ -82,6 +82,7 @@ public class Weapon:MonoBehaviour{
 				GameObject crashFX = (GameObject)Instantiate(projectile);
 				crashFX.transform.position = transform.position;
 				crashFX.transform.rotation = transform.rotation;
+				if(player_Object!=null)
 				player_Object.SendMessage("Shoot",SendMessageOptions.DontRequireReceiver);
 				yield return new WaitForSeconds(0.1f);
 				canShoot=true;
