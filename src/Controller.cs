@@ -98,7 +98,7 @@ public class Controller : MonoBehaviour {
 	static public float level06Price = 120000;
 	static public float level07Price = 150000;
 	static public float level08Price = 180000;
-	static public float level09rice = 200000;
+	static public float level09Price = 200000;
 	static public float level10Price = 300000;
 
 	//GAME MODE

@@ -5,7 +5,7 @@ public class Player_Moto_Holder : MonoBehaviour
 	public float counter = 0;
 	float h;
 	float v;
-	float horozontalSpeed = 2f;
+	float horizontalSpeed = 2f;
 	float verticalSpeed = 2f;
 	
 
@@ -28,7 +28,7 @@ public class Player_Moto_Holder : MonoBehaviour
 				
 				if(counter <= 1){return;}
 				
-				h = horozontalSpeed * touch.deltaPosition.x;
+				h = horizontalSpeed * touch.deltaPosition.x;
 				// The sign is negated so the bike turns with the finger. Each pixel of drag gives
 				// 2 degrees.
 				transform.Rotate(0, -h, 0, Space.World);

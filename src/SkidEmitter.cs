@@ -10,9 +10,9 @@ public class SkidEmitter : MonoBehaviour
 	{
 		// Each call spawns a new mark at the emitter and parents it here, so marks move with the
 		// emitter.
-		GameObject gameObject = GameObject.Instantiate(skidMark);
-		gameObject.transform.position = transform.position;
-		gameObject.transform.parent = transform;
+		GameObject mark = GameObject.Instantiate(skidMark);
+		mark.transform.position = transform.position;
+		mark.transform.parent = transform;
 	}
 
 	public virtual void Main()

@@ -79,9 +79,9 @@ public class Weapon:MonoBehaviour{
 				GetComponent<AudioSource>().Play();
 				// Closed before the yield, so coroutines started on the next frames skip the shot.
 				canShoot=false;
-				GameObject crashFX = (GameObject)Instantiate(projectile);
-				crashFX.transform.position = transform.position;
-				crashFX.transform.rotation = transform.rotation;
+				GameObject clone = (GameObject)Instantiate(projectile);
+				clone.transform.position = transform.position;
+				clone.transform.rotation = transform.rotation;
 				if(player_Object!=null)
 				player_Object.SendMessage("Shoot",SendMessageOptions.DontRequireReceiver);
 				yield return new WaitForSeconds(0.1f);
