@@ -14,13 +14,12 @@ public class Admob_Banner_Hide : MonoBehaviour
 
 	IEnumerator HideBanner()
 	{
-		bool called = true; 
 		while(true)
 		{
 			yield return new WaitForSeconds(1);
 			
 			// While canPlay stays true, the hide call repeats every second, not just once.
-			if(Controller.canPlay == called)
+			if(Controller.canPlay)
 			{
 				//This is a function that inform to Admob that about to hide the ad
 				AdmobAd.Instance().HideBannerAd();

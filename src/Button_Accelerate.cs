@@ -21,9 +21,7 @@ public int depth = 1;
 public void OnGUI () 
 {
 	
-	// Ends up always true, so the button only counts while Controller.canPlay is true.
-	bool playerIsDead = false;
-	playerIsDead = true;
+	// The button only counts while Controller.canPlay is true.
 	
 	
 	GUI.depth = depth;
@@ -39,14 +37,14 @@ public void OnGUI ()
 	{		
 		// RepeatButton reports true on every frame it is held, keeping acceleration on for as long
 		// as the touch stays.
-		if (GUI.RepeatButton (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), ""  ,  style_1)&& Controller.canPlay == playerIsDead) 
+		if (GUI.RepeatButton (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), ""  ,  style_1)&& Controller.canPlay) 
 		{
 			Player.accelerating = true;		
 		}
 	}			
 	else 
 	{		
-		if (GUI.RepeatButton (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), ""  ,  style_1) && Controller.canPlay == playerIsDead) 
+		if (GUI.RepeatButton (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), ""  ,  style_1) && Controller.canPlay) 
 		{
 			Player.accelerating = true;	
 		}	

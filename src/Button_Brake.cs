@@ -21,9 +21,6 @@ public int depth = 1;
 public void OnGUI () 
 {
 	
-	bool playerIsDead = false;
-	// Always true, so braking needs Controller.canPlay to be true.
-	playerIsDead = true;
 	
 	GUI.depth = depth;
 	GUI.skin = guiSkin;
@@ -36,14 +33,14 @@ public void OnGUI ()
 	if ( Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) 
 	{		
 		// Holding the button keeps braking set on each repaint while it is held.
-		if (GUI.RepeatButton (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), ""  ,  style_1)&& Controller.canPlay == playerIsDead) 
+		if (GUI.RepeatButton (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), ""  ,  style_1)&& Controller.canPlay) 
 		{
 			Player.braking = true;		
 		}
 	}			
 	else 
 	{		
-		if (GUI.RepeatButton (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), ""  ,  style_1) && Controller.canPlay == playerIsDead) 
+		if (GUI.RepeatButton (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), ""  ,  style_1) && Controller.canPlay) 
 		{
 			Player.braking = true;	
 		}	

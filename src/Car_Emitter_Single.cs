@@ -13,10 +13,9 @@ public class Car_Emitter_Single : MonoBehaviour {
 	
 	
 	public virtual IEnumerator  Start (){
-		bool play = true;
 		// Checked once before the wait, so a crash during the wait does not stop the spawn.
 		if(!Controller.crashed)
-		if(Controller.canPlay == play){
+		if(Controller.canPlay){
 			yield return new WaitForSeconds (0.1f);
 			GameObject clone = (GameObject)Instantiate(vehicles[Random.Range(0,vehiclesQTY)]);
 			Vector3 clonePosition = clone.transform.position;

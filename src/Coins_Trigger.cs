@@ -15,10 +15,9 @@ public class Coins_Trigger : MonoBehaviour {
 	}
 		
 	public virtual void  Update (){
-		var magnet = true;
 		// Only coins from 1 unit behind to 20 units ahead of the player on z are pulled, at 20
 		// units per second.
-		if(Controller.magnet == magnet)
+		if(Controller.magnet)
 			if(transform.position.z <= player.transform.position.z + 20)
 				if(transform.position.z >= player.transform.position.z - 1)
 					transform.position = Vector3.MoveTowards(transform.position, player.position, 20* Time.deltaTime); 

@@ -14,8 +14,7 @@ public class Controller_Distance : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{	
-		bool called = true;
-		if(Controller.canPlay == called && !Controller.crashed){
+		if(Controller.canPlay && !Controller.crashed){
 			// At a speed of 20 for one second, distance rises by 20 and shows as "20m".
 			Controller.distance += Controller.speed * Time.deltaTime;
 		}

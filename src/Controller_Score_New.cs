@@ -14,9 +14,8 @@ public class Controller_Score_New : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		bool called = true;
 		// After a crash the label stops updating and keeps the last score shown.
-		if(Controller.canPlay == called && !Controller.crashed){
+		if(Controller.canPlay && !Controller.crashed){
 		guiText.text = Controller.score.ToString();
 		}
 	} 		 

@@ -11,9 +11,8 @@ public class Criminal_Detector : MonoBehaviour {
 	
 	public virtual void  OnTriggerStay ( Collider other ){
 		
-		var side = true;
 		if(other.tag == "Criminal")
-		if(right == side){
+		if(right){
 				float givex = other.transform.position.x + 4 * Time.deltaTime;
 				Vector3 fixvector = other.transform.position;
 				fixvector.x = givex;

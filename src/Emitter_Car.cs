@@ -25,9 +25,8 @@ public class Emitter_Car : MonoBehaviour {
 	}
 	
 	public virtual void  Emitter (){
-		bool play = true;
 		if(!Controller.crashed)
-			if(Controller.canPlay == play){
+			if(Controller.canPlay){
 				
 				GameObject clone = (GameObject)Instantiate(vehicles[Random.Range(0,vehiclesQTY)]);
 	

@@ -19,8 +19,6 @@ public GUIStyle style_1;
 public int depth = 1;
 
 public void OnGUI () {
-	bool x;
-	x = true;
 	GUI.depth = depth;
 	GUI.skin = guiSkin;
 	// Divides float by float, so a screen smaller than 1920x1080 scales below 1 rather than to
@@ -31,15 +29,15 @@ public void OnGUI () {
 	
 	if ( Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) 
 	{		
-		// Only passes while signed in, since x is always true here.
-		if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), "" ,  style_1)&& Controller.gpgsLogged == x) 
+		// Only passes while signed in.
+		if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), "" ,  style_1)&& Controller.gpgsLogged) 
 		{ 
 			SendMessage("Button",SendMessageOptions.DontRequireReceiver);
 		}
 	}			
 	else 
 	{		
-		if (GUI.Button (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), ""  ,  style_1)&& Controller.gpgsLogged == x) 
+		if (GUI.Button (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), ""  ,  style_1)&& Controller.gpgsLogged) 
 		{
 			SendMessage("Button",SendMessageOptions.DontRequireReceiver);	
 		}

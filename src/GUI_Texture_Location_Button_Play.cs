@@ -31,7 +31,6 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 
     public void OnGUI()
     {
-        bool b = true;
 		
 		GUI.depth = this.depth;
         GUI.skin = this.guiSkin;
@@ -45,7 +44,7 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 		
 		
 		
-		if (button == b) {
+		if (button) {
 	
 		        // An 800-pixel-wide screen uses the landscape rectangle whatever the orientation.
 		        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)

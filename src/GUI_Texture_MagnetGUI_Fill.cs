@@ -41,20 +41,19 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-		bool active = true;
 		
 		ySizePortrait -= 6 * Time.deltaTime;
 		ySizeLandScape -= 10 * Time.deltaTime;
 	
 		if(ySizePortrait <= -1)
-		if(magnet == active){
+		if(magnet){
 			magnet = false;
 			Destroy(transform.parent.gameObject);	
 			MagnetEnd();
 		}
 			
 		if(ySizeLandScape <= -1)
-		if(magnet == active){
+		if(magnet){
 			magnet = false;
 			Destroy(transform.parent.gameObject);	
 			MagnetEnd();

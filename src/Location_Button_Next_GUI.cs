@@ -34,7 +34,6 @@ public class Location_Button_Next_GUI : MonoBehaviour
 	void OnGUI ()
 	{
 		
-		bool activo = true;
 		
 		
 		GUI.depth = depth;
@@ -42,7 +41,7 @@ public class Location_Button_Next_GUI : MonoBehaviour
 		float h = Screen.width / native_width;
 		float v = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (h, v, 1)); 
-		if (buttonActive == activo) {
+		if (buttonActive) {
 				
 			// An 800 pixel wide screen is always treated as landscape.
 			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {

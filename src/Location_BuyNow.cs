@@ -33,14 +33,13 @@ public class Location_BuyNow : MonoBehaviour {
 	public GameObject rewardedVideo;
 
 	void OnGUI() {
-		bool activo = true;
 		
 		GUI.depth = depth;
 		GUI.skin = guiSkin ;
 		float h = Screen.width / native_width;
 		float v = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1)); 
-		if (button == activo){
+		if (button){
 			
 			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape ||  Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight ){
 				if( GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1)){

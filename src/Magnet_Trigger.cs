@@ -8,8 +8,7 @@ using UnityEngine;
 public class Magnet_Trigger : MonoBehaviour {
 	
 	public virtual void  Start (){
-		bool magnet = true;
-		if(Controller.magnet == magnet)
+		if(Controller.magnet)
 			Destroy(gameObject);
 	}
 		

@@ -13,10 +13,9 @@ public class Pause : MonoBehaviour
 	void Update ()
 	{
 
-		bool activo = true;
 
 		if (Input.GetKeyUp(KeyCode.Escape)){
-			if (Controller.canPlay == activo && Controller.paused == false){
+			if (Controller.canPlay && Controller.paused == false){
 				Instantiate(pause);
 				// Audio is muted while paused. The resume button turns it back up.
 				AudioListener.volume = 0;
@@ -28,7 +27,7 @@ public class Pause : MonoBehaviour
 			}
 		}
 		
-		if (Controller.paused == activo){
+		if (Controller.paused){
 			Time.timeScale = 0;
 		} else {
 			Time.timeScale = 1;

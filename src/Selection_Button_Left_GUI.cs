@@ -25,7 +25,6 @@ public class Selection_Button_Left_GUI : MonoBehaviour
 
 	void OnGUI ()
 	{
-        bool x = true;
 
         GUI.depth = depth;
 		GUI.skin = guiSkin;//set the active GUI skin
@@ -37,7 +36,7 @@ public class Selection_Button_Left_GUI : MonoBehaviour
 
         // In landscape an inactive button is not drawn in either layout, because the else branch
         // checks buttonActive again.
-        if ((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) && buttonActive == x)// Lancscape
+        if ((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) && buttonActive)// Lancscape
 		{		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),"", style_1))
 			{
@@ -48,7 +47,7 @@ public class Selection_Button_Left_GUI : MonoBehaviour
 		}
 		else //Portrait
 		{			
-            if (buttonActive == x)
+            if (buttonActive)
 			    if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1))
 			    {
 				    SendMessage("Button", SendMessageOptions.DontRequireReceiver);

@@ -26,7 +26,6 @@ public class Selection_Button_Next_GUI : MonoBehaviour
 
 	void OnGUI ()
 	{
-        bool x = true;
         GUI.depth = depth;
         GUI.skin = guiSkin;//set the active GUI skin
 		
@@ -36,7 +35,7 @@ public class Selection_Button_Next_GUI : MonoBehaviour
      	GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));
 
         // As on the buy button, an 800-pixel width counts as landscape whatever the orientation.
-        if ((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) && buttonActive == x)// Lancscape
+        if ((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) && buttonActive)// Lancscape
 		{		
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),"", style_1))
 			{
@@ -45,7 +44,7 @@ public class Selection_Button_Next_GUI : MonoBehaviour
 		}
 		else //Portrait
 		{			
-            if (buttonActive == x)
+            if (buttonActive)
 			    if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1))
 			    {
 				    // The action lives in whatever component on this object implements Button.

@@ -25,7 +25,6 @@ public class Selector_GameMode : MonoBehaviour
 
     void OnGUI ()
     {
-        bool x = true;
         GUI.depth = depth;
         GUI.skin = guiSkin;//set the active GUI skin
         
@@ -35,7 +34,7 @@ public class Selector_GameMode : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));
                
         // Setting button false hides the highlight entirely.
-        if (button == x)
+        if (button)
         {
             if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)// Lancscape
             {                

@@ -25,7 +25,6 @@ public class Selector_Location : MonoBehaviour
 
     void OnGUI ()
     {
-        bool x = true;
         GUI.depth = depth;
         GUI.skin = guiSkin;//set the active GUI skin
 		
@@ -34,7 +33,7 @@ public class Selector_Location : MonoBehaviour
      	float v = Screen.height / native_height;
      	GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3 (h , v, 1));		
 
-        if (button == x)
+        if (button)
         {
             if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)// Lancscape
             {

@@ -73,12 +73,11 @@ public class Timer : MonoBehaviour {
 	}
 		
 	public virtual IEnumerator Time(){
-		bool min = true;
 		while (!timesUp) {
 			// Each tick removes 0.1 per 0.1 s, but only while play is allowed, nothing has crashed
 			// and criminals remain. So 150 lasts about 150 seconds of active play.
 			if(time >= 0.1f){
-				if(Controller.canPlay == min && !Controller.crashed && Controller.criminals > 0)
+				if(Controller.canPlay && !Controller.crashed && Controller.criminals > 0)
 					time -= 0.1f;
 				yield return new WaitForSeconds (0.1f);
 			}

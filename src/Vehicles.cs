@@ -75,11 +75,10 @@ public class Vehicles : MonoBehaviour {
 	
 	public void Update () {
 		
-		bool b = true;
 		
 		transform.parent.transform.Translate(0, 0, speed*Time.deltaTime);
 		
-		if (crashed == b) {
+		if (crashed) {
 			
 			// After a crash, speed falls 6 units per second until it is 0.4 or below; from 16 that
 			// takes about 2.6 seconds.
@@ -97,7 +96,6 @@ public class Vehicles : MonoBehaviour {
 	
 	public void OnTriggerEnter(Collider other) {
 		
-		bool b = true;
 		
 		if (other.tag == "Player" && Controller.crashed == false) {
 			
@@ -118,7 +116,7 @@ public class Vehicles : MonoBehaviour {
 			
 			// Hits only count while play is allowed and before the crash; with life at 10, ten
 			// hits bring it to 0 and the eleventh crashes it.
-			if (Controller.canPlay == b && crashed == false) {
+			if (Controller.canPlay && crashed == false) {
 			
 				if (life < 1) {
 					
