@@ -13,15 +13,13 @@ public class Criminal_Detector : MonoBehaviour {
 		
 		if(other.tag == "Criminal")
 		if(right){
-				float givex = other.transform.position.x + 4 * Time.deltaTime;
-				Vector3 fixvector = other.transform.position;
-				fixvector.x = givex;
-				other.transform.position = fixvector;
+				Vector3 position = other.transform.position;
+				position.x = other.transform.position.x + 4 * Time.deltaTime;
+				other.transform.position = position;
 		}else{
-				float givex2 = other.transform.position.x - 4 * Time.deltaTime;
-				Vector3 fixvector2 = other.transform.position;
-				fixvector2.x = givex2;
-				other.transform.position = fixvector2;
+				Vector3 position = other.transform.position;
+				position.x = other.transform.position.x - 4 * Time.deltaTime;
+				other.transform.position = position;
 		}
 	}
 }

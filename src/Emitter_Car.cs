@@ -30,15 +30,13 @@ public class Emitter_Car : MonoBehaviour {
 				
 				GameObject clone = (GameObject)Instantiate(vehicles[Random.Range(0,vehiclesQTY)]);
 	
-				float givex = transform.position.x;
-				Vector3 fixvector = clone.transform.position;
-				fixvector.x = givex;
-				clone.transform.position = fixvector;
+				Vector3 clonePosition = clone.transform.position;
+				clonePosition.x = transform.position.x;
+				clone.transform.position = clonePosition;
 			
-				float givez = transform.position.z;
-				Vector3 fixvector2 = clone.transform.position;
-				fixvector2.z = givez;
-				clone.transform.position = fixvector2;
+				clonePosition = clone.transform.position;
+				clonePosition.z = transform.position.z;
+				clone.transform.position = clonePosition;
 			}
 	}
 }

@@ -39,10 +39,8 @@ public class Emitter_Holder : MonoBehaviour {
 	
 	public void Update() {
 		
-		float v = player.transform.position.z + distanceFromPlayer;
-		
 		Vector3 pos = transform.position;
-		pos.z = v;
+		pos.z = player.transform.position.z + distanceFromPlayer;
 		transform.position = pos;
 		
 	}
@@ -76,34 +74,30 @@ public class Emitter_Holder : MonoBehaviour {
 		
 		if (xRange == 1) {
 			
-			float x = position01;
 			Vector3 pos = transform.position;
-			pos.x = x;
+			pos.x = position01;
 			transform.position = pos;
 		}
 		
 		if (xRange == 2) {
 			
-			float x1 = position02;
-			Vector3 pos1 = transform.position;
-			pos1.x = x1;
-			transform.position = pos1;
+			Vector3 pos = transform.position;
+			pos.x = position02;
+			transform.position = pos;
 		}
 		
 		if (xRange == 3) {
 			
-			float x2 = position03;
-			Vector3 pos2 = transform.position;
-			pos2.x = x2;
-			transform.position = pos2;
+			Vector3 pos = transform.position;
+			pos.x = position03;
+			transform.position = pos;
 		}
 		
 		if (xRange == 4) {
 			
-			float x3 = position04;
-			Vector3 pos3 = transform.position;
-			pos3.x = x3;
-			transform.position = pos3;
+			Vector3 pos = transform.position;
+			pos.x = position04;
+			transform.position = pos;
 		}
 		
 		yield return new WaitForSeconds(0.1f);

@@ -27,15 +27,15 @@ public class GPGS_Button : MonoBehaviour
 		if (Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition))
 		{		
 			Vector3 scale;
-			float x = 0.06f; scale = transform.localScale; scale.x = x; transform.localScale = scale;
-			float y = 0.04f; scale = transform.localScale; scale.y = y; transform.localScale = scale;
+			scale = transform.localScale; scale.x = 0.06f; transform.localScale = scale;
+			scale = transform.localScale; scale.y = 0.04f; transform.localScale = scale;
 		}
         else
         {
             // While not pressed the scale x and y are set to 0.
             Vector3 scale;
-            int x = 0; scale = transform.localScale; scale.x = x; transform.localScale = scale;
-            int y = 0; scale = transform.localScale; scale.y = y; transform.localScale = scale;
+            scale = transform.localScale; scale.x = 0; transform.localScale = scale;
+            scale = transform.localScale; scale.y = 0; transform.localScale = scale;
         }
 	}	
 }

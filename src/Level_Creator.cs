@@ -26,9 +26,8 @@ public class Level_Creator : MonoBehaviour {
 			
 			GameObject clone = (GameObject)Instantiate(city);
 			
-			float z = Controller.levelPositionZ + 84;
 			Vector3 pos = clone.transform.position;
-			pos.z = z;
+			pos.z = Controller.levelPositionZ + 84;
 			clone.transform.position = pos;
 		
 			Destroy(gameObject);

@@ -10,36 +10,18 @@ public class LockAngles : MonoBehaviour
 
 	public virtual void Update()
 	{
-		int num;
-		Vector3 tempVector;
-		float num2;
-		float num3;
-		int num4;
-		Vector3 tempVector2;
-		float num5;
-		float num6;
-		int num7;
-		Vector3 tempVector3;
-		float num8;
-		float num9;
 		// Zeroes x, y and z every frame, so any rotation from physics or a parent is undone in
 		// world space.
-		num = 0;
-		tempVector = transform.eulerAngles;
-		num3 = (num2 = num);
-		tempVector.x = num3;
+		Vector3 angles = transform.eulerAngles;
+		angles.x = 0;
 		// Each axis is written back separately; the result is still a full identity rotation.
-		transform.eulerAngles = tempVector;
-		num4 = 0;
-		tempVector2 = transform.eulerAngles;
-		num6 = (num5 = num4);
-		tempVector2.y = num6;
-		transform.eulerAngles = tempVector2;
-		num7 = 0;
-		tempVector3 = transform.eulerAngles;
-		num9 = (num8 = num7);
-		tempVector3.z = num9;
-		transform.eulerAngles = tempVector3;
+		transform.eulerAngles = angles;
+		angles = transform.eulerAngles;
+		angles.y = 0;
+		transform.eulerAngles = angles;
+		angles = transform.eulerAngles;
+		angles.z = 0;
+		transform.eulerAngles = angles;
 	}
 
 	public virtual void Main()

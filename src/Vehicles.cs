@@ -37,33 +37,29 @@ public class Vehicles : MonoBehaviour {
 		// left.
 		if (Random.Range(1,10) <= 5) {
 			
-			float x = transform.parent.transform.position.x + 0.2f;
 			Vector3 pos = transform.parent.transform.position;
-			pos.x = x;
+			pos.x = transform.parent.transform.position.x + 0.2f;
 			transform.parent.transform.position = pos;
 			
 		} else {
 			
-			float x1 = transform.parent.transform.position.x - 0.2f;
-			Vector3 pos1 = transform.parent.transform.position;
-			pos1.x = x1;
-			transform.parent.transform.position = pos1;
+			Vector3 pos = transform.parent.transform.position;
+			pos.x = transform.parent.transform.position.x - 0.2f;
+			transform.parent.transform.position = pos;
 			
 		}
 		
 		if (Controller.gameMode == 1 || Controller.gameMode == 3 || Controller.gameMode == 4) {
 		
-			int y = 0;
 			Vector3 rot = transform.parent.transform.eulerAngles;
-			rot.y = y;
+			rot.y = 0;
 			transform.parent.transform.eulerAngles = rot;
 			
 		} else if (transform.position.x < -0.92f) {
 		
-			int y1 = 180;
-			Vector3 rot1 = transform.parent.transform.eulerAngles;
-			rot1.y = y1;
-			transform.parent.transform.eulerAngles = rot1;
+			Vector3 rot = transform.parent.transform.eulerAngles;
+			rot.y = 180;
+			transform.parent.transform.eulerAngles = rot;
 		}
 		
 		// The player object is looked up again after the delay, replacing the reference found at

@@ -6,9 +6,6 @@ public class ViewPoint : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		Vector3 tempVector;
-		float num;
-		float num2;
 		if (Controller.crashed)
 		{
 			// The limit is checked in local z but the step is applied to world z; it stops once
@@ -16,11 +13,9 @@ public class ViewPoint : MonoBehaviour
 			if (!(transform.localPosition.z >= 10))
 			{
 				// Eases forward 8 units per second only while Controller.crashed is set.
-				num = (transform.position.z + 8 * Time.deltaTime);
-				tempVector = transform.position;
-				num2 = num;
-				tempVector.z = num2;
-				transform.position = tempVector;
+				Vector3 position = transform.position;
+				position.z = transform.position.z + 8 * Time.deltaTime;
+				transform.position = position;
 			}
 		}
 	}
