@@ -21,29 +21,29 @@ public class Arrow : UnityEngine.MonoBehaviour
     {
         // After a 2 second delay the arrow blinks six times, on 0.3 seconds and off 0.3 seconds,
         // with the last flash held for 1 second.
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         Controller.arrow = true;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = false;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = true;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = false;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = true;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = false;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = true;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = false;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = true;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = false;
-        yield return new WaitForSeconds((float)0.3);
+        yield return new WaitForSeconds(0.3f);
         Controller.arrow = true;
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         Controller.arrow = false;
     }
 

@@ -42,10 +42,10 @@ public class GamePlay_Info_Distance : MonoBehaviour {
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
 			// A click sends "Button" to this GameObject. With DontRequireReceiver, nothing happens
 			// and no error is raised if no script handles it.
-			if(GUI.Button(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 		else {
-			if(GUI.Button(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 	}
 	public virtual void Update() {
@@ -91,10 +91,10 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			if(GUI.Button(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 		else {
-			if(GUI.Button(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 	}
 	public virtual void Update() {
@@ -144,10 +144,10 @@ public class GamePlay_Info_Score : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			if(GUI.Button(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 		else {
-			if(GUI.Button(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 	}
 	public virtual void Update() {
@@ -190,10 +190,10 @@ public class GamePlay_Info_Times : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			if(GUI.Button(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 		else {
-			if(GUI.Button(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 	}
 	public virtual void Update() {

@@ -37,10 +37,10 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
         
         // Each axis scales on its own; on a 1280 by 720 screen both factors are 0.667, so a design
         // rectangle at 960, 540 lands at 640, 360.
-        float num = ((float) Screen.width) / this.native_width;
-        float num2 = ((float) Screen.height) / this.native_height;
+        float changeX = Screen.width / this.native_width;
+        float changeY = Screen.height / this.native_height;
 
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(changeX, changeY, 1f));
 		
 		
 		

@@ -33,10 +33,10 @@ public class GUI_Texture_Multiplescreens : MonoBehaviour
         
         // The axes scale separately, so shapes stretch when the aspect differs: a 720 by 1280
         // portrait screen gives 0.375 across and about 1.185 down.
-        float num = ((float) Screen.width) / this.native_width;
-        float num2 = ((float) Screen.height) / this.native_height;
+        float changeX = Screen.width / this.native_width;
+        float changeY = Screen.height / this.native_height;
 
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(changeX, changeY, 1f));
         // A width of 800 counts as landscape in any orientation; any other case, including an
         // unknown orientation, uses the portrait rectangle.
         if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.Landscape) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight))

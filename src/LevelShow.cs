@@ -50,10 +50,10 @@ public class LevelShow_Info_Background : MonoBehaviour {
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		// An 800-pixel-wide screen always takes the landscape rect, whatever the orientation.
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			GUI.Box(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),((string)""),style_1);
+			GUI.Box(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1);
 		}
 		else {
-			GUI.Box(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),((string)""),style_1);
+			GUI.Box(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),"",style_1);
 		}
 	}
 }
@@ -90,10 +90,10 @@ public class LevelShow_Info_Criminals : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			GUI.Box(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1);
+			GUI.Box(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1);
 		}
 		else {
-			GUI.Box(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1);
+			GUI.Box(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1);
 		}
 	}
 	/// <summary>
@@ -136,10 +136,10 @@ public class LevelShow_Info_Level : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			GUI.Box(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1);
+			GUI.Box(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1);
 		}
 		else {
-			GUI.Box(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1);
+			GUI.Box(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1);
 		}
 	}
 	public virtual void Update() {
@@ -180,10 +180,10 @@ public class LevelShow_Info_Time : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			GUI.Box(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1);
+			GUI.Box(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1);
 		}
 		else {
-			GUI.Box(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1);
+			GUI.Box(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1);
 		}
 	}
 	/// <summary>
@@ -228,10 +228,10 @@ public class Level_Info : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			if(GUI.Button(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 		else {
-			if(GUI.Button(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 	}
 	public virtual void Update() {

@@ -55,10 +55,10 @@ public class Loading_Info_Criminals : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			if(GUI.Button(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 		else {
-			if(GUI.Button(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 	}
 	/// <summary>
@@ -100,10 +100,10 @@ public class Loading_Info_Time : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			if(GUI.Button(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 		else {
-			if(GUI.Button(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
+			if(GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1)) {SendMessage("Button",SendMessageOptions.DontRequireReceiver);}
 		}
 	}
 	public virtual void Update() {

@@ -48,10 +48,10 @@ public class MissionComplete : MonoBehaviour {
 		float verticalScale=Screen.height/native_height;
 		GUI.matrix=Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity,new Vector3(horizontalScale,verticalScale,1));
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight) {
-			GUI.Box(new Rect((float)(xPositionLandScape),(float)(yPositionLandScape),(float)(xSizeLandScape),(float)(ySizeLandScape)),text,style_1);
+			GUI.Box(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text,style_1);
 		}
 		else {
-			GUI.Box(new Rect((float)(xPositionPortrait),(float)(yPositionPortrait),(float)(xSizePortrait),(float)(ySizePortrait)),text,style_1);
+			GUI.Box(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),text,style_1);
 		}
 	}
 	/// <summary>

@@ -50,29 +50,29 @@ public class ScoreTable_Info_Total : MonoBehaviour
 		PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 		// Key names must match the keys the loading code reads. Renaming one here loses the saved
 		// value.
-		PlayerPrefs.SetInt("Player01", (int)Controller.Player01);
-		PlayerPrefs.SetInt("Player02", (int)Controller.Player02);
-		PlayerPrefs.SetInt("Player03", (int)Controller.Player03);
-		PlayerPrefs.SetInt("Player04", (int)Controller.Player04);
-		PlayerPrefs.SetInt("Player05", (int)Controller.Player05);
-		PlayerPrefs.SetInt("Player06", (int)Controller.Player06);
-		PlayerPrefs.SetInt("Player07", (int)Controller.Player07);
-		PlayerPrefs.SetInt("Player08", (int)Controller.Player08);
-		PlayerPrefs.SetInt("level", (int)Controller.level);
-		PlayerPrefs.SetInt("level01", (int)Controller.level01);
-		PlayerPrefs.SetInt("level02", (int)Controller.level02);
-		PlayerPrefs.SetInt("level03", (int)Controller.level03);
-		PlayerPrefs.SetInt("level04", (int)Controller.level04);
-		PlayerPrefs.SetInt("level05", (int)Controller.level05);
-		PlayerPrefs.SetInt("level06", (int)Controller.level06);
-		PlayerPrefs.SetInt("level07", (int)Controller.level07);
-		PlayerPrefs.SetInt("level08", (int)Controller.level08);
-		PlayerPrefs.SetInt("level09", (int)Controller.level09);
-		PlayerPrefs.SetInt("level10", (int)Controller.level10);
-		PlayerPrefs.SetInt("gameMode02", (int)Controller.gameMode02);
-		PlayerPrefs.SetInt("gameMode03", (int)Controller.gameMode03);
-		PlayerPrefs.SetInt("gameMode04", (int)Controller.gameMode04);
-		PlayerPrefs.SetInt("Rate", (int)Controller.rate);
+		PlayerPrefs.SetInt("Player01", Controller.Player01);
+		PlayerPrefs.SetInt("Player02", Controller.Player02);
+		PlayerPrefs.SetInt("Player03", Controller.Player03);
+		PlayerPrefs.SetInt("Player04", Controller.Player04);
+		PlayerPrefs.SetInt("Player05", Controller.Player05);
+		PlayerPrefs.SetInt("Player06", Controller.Player06);
+		PlayerPrefs.SetInt("Player07", Controller.Player07);
+		PlayerPrefs.SetInt("Player08", Controller.Player08);
+		PlayerPrefs.SetInt("level", Controller.level);
+		PlayerPrefs.SetInt("level01", Controller.level01);
+		PlayerPrefs.SetInt("level02", Controller.level02);
+		PlayerPrefs.SetInt("level03", Controller.level03);
+		PlayerPrefs.SetInt("level04", Controller.level04);
+		PlayerPrefs.SetInt("level05", Controller.level05);
+		PlayerPrefs.SetInt("level06", Controller.level06);
+		PlayerPrefs.SetInt("level07", Controller.level07);
+		PlayerPrefs.SetInt("level08", Controller.level08);
+		PlayerPrefs.SetInt("level09", Controller.level09);
+		PlayerPrefs.SetInt("level10", Controller.level10);
+		PlayerPrefs.SetInt("gameMode02", Controller.gameMode02);
+		PlayerPrefs.SetInt("gameMode03", Controller.gameMode03);
+		PlayerPrefs.SetInt("gameMode04", Controller.gameMode04);
+		PlayerPrefs.SetInt("Rate", Controller.rate);
 
 	}
 	

@@ -36,7 +36,7 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
             if (distance > 1.54f) distance -= 0.4f * Time.deltaTime;
         }
         // Distance still changes with no target, but positioning is skipped.
-        if (!(bool) target) return;
+        if (!target) return;
         float wantedRotationAngle = target.eulerAngles.y;
         float wantedHeight = target.position.y + height;
         float currentRotationAngle = transform.eulerAngles.y;
@@ -45,7 +45,7 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
         // deltaTime gives frame-rate-dependent easing.
         currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
         currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
-        Quaternion currentRotation = Quaternion.Euler((float) 0, currentRotationAngle, (float) 0);
+        Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
         transform.position = target.position;
         // Places the camera distance units behind the target along its eased yaw only, ignoring
         // pitch and roll.
