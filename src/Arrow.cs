@@ -7,10 +7,6 @@ public class Arrow : UnityEngine.MonoBehaviour
 {
     [NonSerialized]
     public static Transform target;
-    
-    public Arrow()
-    {
-    }
 
     public virtual void Start()
     {

@@ -24,8 +24,6 @@ public class GamePlay_Info_Distance : MonoBehaviour {
 	public int depth=1;
 	// String to display
 	public string text;
-	public GamePlay_Info_Distance() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;
@@ -82,8 +80,6 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour {
 	public int depth=1;
 	// String to display
 	public string text;
-	public GamePlay_Info_HighSpeed() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;
@@ -128,8 +124,6 @@ public class GamePlay_Info_Score : MonoBehaviour {
 	public int depth=1;
 	// String to display
 	public string text;
-	public GamePlay_Info_Score() {
-	}
 	/// <summary>
 	/// Fills the text before the first OnGUI, so the button never draws with a null label on its
 	/// first frame.
@@ -178,8 +172,6 @@ public class GamePlay_Info_Times : MonoBehaviour {
 	public int depth=1;
 	// String to display
 	public string text;
-	public GamePlay_Info_Times() {
-	}
 	public virtual void Start() {
 		text=Controller.score.ToString("F0");
 	}

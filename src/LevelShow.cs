@@ -5,8 +5,6 @@ using UnityEngine;
 /// </summary>
 [Serializable]
 public class LevelShow : MonoBehaviour {
-	public LevelShow() {
-	}
 	public virtual void Start() {
 	}
 	public virtual void Update() {
@@ -36,8 +34,6 @@ public class LevelShow_Info_Background : MonoBehaviour {
 	// String to display
 	public string text;
 	public float textCount;
-	public LevelShow_Info_Background() {
-	}
 	/// <summary>
 	/// Uses the same native-resolution scaling as the readouts: authored at 1920x1080 and stretched
 	/// to the actual screen.
@@ -81,8 +77,6 @@ public class LevelShow_Info_Criminals : MonoBehaviour {
 	// String to display
 	public string text;
 	public float textCount;
-	public LevelShow_Info_Criminals() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;
@@ -127,8 +121,6 @@ public class LevelShow_Info_Level : MonoBehaviour {
 	// String to display
 	public string text;
 	public float textCount;
-	public LevelShow_Info_Level() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;
@@ -171,8 +163,6 @@ public class LevelShow_Info_Time : MonoBehaviour {
 	// String to display
 	public string text;
 	public float textCount;
-	public LevelShow_Info_Time() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;
@@ -219,8 +209,6 @@ public class Level_Info : MonoBehaviour {
 	public string text;
 	public bool timesUp;
 	public GameObject scoreTable;
-	public Level_Info() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;

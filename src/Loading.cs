@@ -9,8 +9,6 @@ using UnityEngine;
 [Serializable]
 public class Loading_Home : MonoBehaviour {
 	public GameObject showAds;
-	public Loading_Home() {
-	}
 	public virtual IEnumerator Start() {
 		// showAds must be assigned; if it is null, Instantiate throws and the coroutine stops
 		// before loading the menu.
@@ -46,8 +44,6 @@ public class Loading_Info_Criminals : MonoBehaviour {
 	public int depth=1;
 	// String to display
 	public string text;
-	public Loading_Info_Criminals() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;
@@ -91,8 +87,6 @@ public class Loading_Info_Time : MonoBehaviour {
 	public int depth=1;
 	// String to display
 	public string text;
-	public Loading_Info_Time() {
-	}
 	public virtual void OnGUI() {
 		GUI.depth=depth;
 		GUI.skin=guiSkin;

@@ -23,8 +23,4 @@ public class LockAngles : MonoBehaviour
 		angles.z = 0;
 		transform.eulerAngles = angles;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -27,8 +27,6 @@ public class MissionComplete : MonoBehaviour {
 	// String to display
 	public string text;
 	public float textCount;
-	public MissionComplete() {
-	}
 	/// <summary>
 	/// The inspector value of xPositionLandScape is saved as the slide's end point, and the banner
 	/// is then parked off-screen at -500.
@@ -71,8 +69,6 @@ public class MissionComplete : MonoBehaviour {
 [Serializable]
 public class Message_Go : MonoBehaviour {
 	public GameObject message_Go;
-	public Message_Go() {
-	}
 	public virtual IEnumerator Start() {
 		Controller.canPlay=true; Player.braking=false;
 		yield return new WaitForSeconds(2);
@@ -86,8 +82,6 @@ public class Message_Go : MonoBehaviour {
 [Serializable]
 public class Message_Ready : MonoBehaviour {
 	public GameObject message_Go;
-	public Message_Ready() {
-	}
 	public virtual IEnumerator Start() {
 		yield return new WaitForSeconds(4);
 		UnityEngine.Object.Instantiate(message_Go);
@@ -99,8 +93,6 @@ public class Message_Ready : MonoBehaviour {
 /// </summary>
 [Serializable]
 public class Ready : MonoBehaviour {
-	public Ready() {
-	}
 	public virtual IEnumerator Start() {
 		yield return new WaitForSeconds(2);
 		Controller.canPlay=true;
@@ -114,8 +106,6 @@ public class Ready : MonoBehaviour {
 /// </summary>
 [Serializable]
 public class Yeah_1000_Ok : MonoBehaviour {
-	public Yeah_1000_Ok() {
-	}
 	public virtual IEnumerator Start() {
 		Controller.score+=1000;
 		yield return new WaitForSeconds(1.6f);

@@ -21,8 +21,4 @@ public class PlayerShadow : MonoBehaviour
 		angles.z = 0;
 		transform.eulerAngles = angles;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -14,8 +14,4 @@ public class Player_Moto_Selection : MonoBehaviour
 		UnityEngine.Object.Destroy(GameObject.Find("Player_Object_Selection"));
 		transform.name = "Player_Object_Selection";
 	}
-
-	public virtual void Main()
-	{
-	}
 }

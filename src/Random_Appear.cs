@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Random_Appear : UnityEngine.MonoBehaviour
 {
-    public Random_Appear()
-    {
-    }
-
     public virtual void Start()
     {
         // Range(1, 10) gives 1 to 9; values 1 and 2 destroy, so about 2 in 9 spawned objects never

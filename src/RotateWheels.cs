@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class RotateWheels : UnityEngine.MonoBehaviour
 {
-    public RotateWheels()
-    {
-    }
-
     public virtual void Update()
     {
         if (Controller.canPlay)

@@ -19,8 +19,4 @@ public class Shadow : MonoBehaviour
 		angles.z = 0;
 		transform.eulerAngles = angles;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

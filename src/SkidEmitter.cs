@@ -14,8 +14,4 @@ public class SkidEmitter : MonoBehaviour
 		mark.transform.position = transform.position;
 		mark.transform.parent = transform;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -16,8 +16,4 @@ public class SkidMark : MonoBehaviour
 		position.z = transform.position.z - 10 * Time.deltaTime;
 		transform.position = position;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class Star : UnityEngine.MonoBehaviour
 {
-    public Star()
-    {
-    }
-
     public virtual IEnumerator Start()
     {
         // The star lives 0.06 seconds, growing about 0.18 units per axis over that time.

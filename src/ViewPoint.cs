@@ -19,8 +19,4 @@ public class ViewPoint : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }
