@@ -134,8 +134,8 @@ public class Controller : MonoBehaviour {
 		// The object survives scene loads, so its audio keeps playing into the MainMenu scene and
 		// beyond.
 		DontDestroyOnLoad (transform.gameObject);
-		// A timeout of -1 stops the device screen from dimming or sleeping.
-		Screen.sleepTimeout = -1;
+		// NeverSleep stops the device screen from dimming or sleeping.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		// Start is a coroutine, so the wait does not block the frame.
 		yield return new WaitForSeconds(4);

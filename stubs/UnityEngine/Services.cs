@@ -54,6 +54,11 @@ namespace UnityEngine
 		public static int sleepTimeout = -2;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Application
 	{
 		public static int loadedLevel { get; internal set; }
