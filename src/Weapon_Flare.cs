@@ -13,8 +13,8 @@ public class Weapon_Flare : MonoBehaviour {
 
 	public virtual void Update () {
 		if(!Weapon.canShoot)
-			(gameObject.GetComponent<Renderer>()).enabled = true;
+			gameObject.GetComponent<Renderer>().enabled = true;
 		else
-			(gameObject.GetComponent<Renderer>()).enabled = false;
+			gameObject.GetComponent<Renderer>().enabled = false;
 	}
 }
