@@ -14,11 +14,11 @@ public class Criminal_Detector : MonoBehaviour {
 		if(other.tag == "Criminal")
 		if(right){
 				Vector3 position = other.transform.position;
-				position.x = other.transform.position.x + 4 * Time.deltaTime;
+				position.x += 4 * Time.deltaTime;
 				other.transform.position = position;
 		}else{
 				Vector3 position = other.transform.position;
-				position.x = other.transform.position.x - 4 * Time.deltaTime;
+				position.x -= 4 * Time.deltaTime;
 				other.transform.position = position;
 		}
 	}

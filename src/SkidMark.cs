@@ -13,7 +13,7 @@ public class SkidMark : MonoBehaviour
 		Vector3 position = transform.position;
 		// Moves back 10 units per second on world z, frame-rate independent; at 0.02 s per frame
 		// that is 0.2 units.
-		position.z = transform.position.z - 10 * Time.deltaTime;
+		position.z -= 10 * Time.deltaTime;
 		transform.position = position;
 	}
 }

@@ -38,13 +38,13 @@ public class Vehicles : MonoBehaviour {
 		if (Random.Range(1,10) <= 5) {
 			
 			Vector3 pos = transform.parent.transform.position;
-			pos.x = transform.parent.transform.position.x + 0.2f;
+			pos.x += 0.2f;
 			transform.parent.transform.position = pos;
 			
 		} else {
 			
 			Vector3 pos = transform.parent.transform.position;
-			pos.x = transform.parent.transform.position.x - 0.2f;
+			pos.x -= 0.2f;
 			transform.parent.transform.position = pos;
 			
 		}

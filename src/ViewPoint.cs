@@ -14,7 +14,7 @@ public class ViewPoint : MonoBehaviour
 			{
 				// Eases forward 8 units per second only while Controller.crashed is set.
 				Vector3 position = transform.position;
-				position.z = transform.position.z + 8 * Time.deltaTime;
+				position.z += 8 * Time.deltaTime;
 				transform.position = position;
 			}
 		}
